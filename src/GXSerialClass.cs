@@ -83,6 +83,30 @@ namespace NorleNia
         public virtual extern void Handle([System.Runtime.InteropServices.ComAliasNameAttribute("NorleNia.LONG_PTR")] out int pVal);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnReceived(IGXSerialEvents_OnReceivedEventHandler d);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnReceived(IGXSerialEvents_OnReceivedEventHandler d);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnError(IGXSerialEvents_OnErrorEventHandler d);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnError(IGXSerialEvents_OnErrorEventHandler d);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnMediaStateChange(IGXSerialEvents_OnMediaStateChangeEventHandler d);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnMediaStateChange(IGXSerialEvents_OnMediaStateChangeEventHandler d);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnDiagnosticEventsOccured(IGXSerialEvents_OnDiagnosticEventsOccuredEventHandler d);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnDiagnosticEventsOccured(IGXSerialEvents_OnDiagnosticEventsOccuredEventHandler d);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void NorleNia.IGXSerial.AboutBox();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -397,6 +421,60 @@ namespace NorleNia
             [param: System.Runtime.InteropServices.In()]
             set;
         }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents_Event.add_OnReceived(IGXEvents_OnReceivedEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents_Event.remove_OnReceived(IGXEvents_OnReceivedEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents_Event.add_OnError(IGXEvents_OnErrorEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents_Event.remove_OnError(IGXEvents_OnErrorEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.add_OnReceived(IGXEvents_OnReceivedEventHandler_2 pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.remove_OnReceived(IGXEvents_OnReceivedEventHandler_2 pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.add_OnError(IGXEvents_OnErrorEventHandler_2 pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.remove_OnError(IGXEvents_OnErrorEventHandler_2 pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.add_OnMediaStateChange(IGXEvents2_OnMediaStateChangeEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.remove_OnMediaStateChange(IGXEvents2_OnMediaStateChangeEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.add_OnClientConnected(IGXEvents2_OnClientConnectedEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.remove_OnClientConnected(IGXEvents2_OnClientConnectedEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.add_OnClientDisconnected(IGXEvents2_OnClientDisconnectedEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.remove_OnClientDisconnected(IGXEvents2_OnClientDisconnectedEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.add_OnAcceptClient(IGXEvents2_OnAcceptClientEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.remove_OnAcceptClient(IGXEvents2_OnAcceptClientEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.add_OnDirty(IGXEvents2_OnDirtyEventHandler pDel);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void NorleNia.IGXEvents2_Event.remove_OnDirty(IGXEvents2_OnDirtyEventHandler pDel);
     }
 
     public enum GX_BYTESIZE

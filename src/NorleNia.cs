@@ -82,6 +82,77 @@ namespace NorleNia
         void OnError([In, MarshalAs(UnmanagedType.BStr)] string ErrorInfo);
     }
 
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [Guid("2C65F797-4567-46B9-8E5B-8EF54253B408")]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IGXSerialEvents
+    {
+        void OnReceived([In, MarshalAs(UnmanagedType.IDispatch)] object sender, [In, Out, MarshalAs(UnmanagedType.Struct)] ref object Data, [In, MarshalAs(UnmanagedType.BStr)] string SenderInfo);
+        void OnError([In, MarshalAs(UnmanagedType.IDispatch)] object sender, [In, MarshalAs(UnmanagedType.BStr)] string ErrorInfo);
+        void OnMediaStateChange([In, MarshalAs(UnmanagedType.IDispatch)] object sender, [In] GX_MEDIA_STATE_CHANGE State);
+        void OnDiagnosticEventsOccured([In, MarshalAs(UnmanagedType.IDispatch)] object sender, [In] GX_COM_DIAGNOSTIC Diagnostic);
+    }
+
+    [ComEventInterface(typeof(IGXSerialEvents), typeof(IGXSerialEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface IGXSerialEvents_Event
+    {
+        void add_OnReceived(IGXSerialEvents_OnReceivedEventHandler d);
+        void remove_OnReceived(IGXSerialEvents_OnReceivedEventHandler d);
+        void add_OnError(IGXSerialEvents_OnErrorEventHandler d);
+        void remove_OnError(IGXSerialEvents_OnErrorEventHandler d);
+        void add_OnMediaStateChange(IGXSerialEvents_OnMediaStateChangeEventHandler d);
+        void remove_OnMediaStateChange(IGXSerialEvents_OnMediaStateChangeEventHandler d);
+        void add_OnDiagnosticEventsOccured(IGXSerialEvents_OnDiagnosticEventsOccuredEventHandler d);
+        void remove_OnDiagnosticEventsOccured(IGXSerialEvents_OnDiagnosticEventsOccuredEventHandler d);
+    }
+
+    [ComEventInterface(typeof(IGXEvents), typeof(IGXEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface IGXEvents_Event
+    {
+        void add_OnReceived(IGXEvents_OnReceivedEventHandler pDel);
+        void remove_OnReceived(IGXEvents_OnReceivedEventHandler pDel);
+        void add_OnError(IGXEvents_OnErrorEventHandler pDel);
+        void remove_OnError(IGXEvents_OnErrorEventHandler pDel);
+    }
+
+    [ComEventInterface(typeof(IGXEvents2), typeof(IGXEvents2_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface IGXEvents2_Event
+    {
+        void add_OnReceived(IGXEvents_OnReceivedEventHandler_2 pDel);
+        void remove_OnReceived(IGXEvents_OnReceivedEventHandler_2 pDel);
+        void add_OnError(IGXEvents_OnErrorEventHandler_2 pDel);
+        void remove_OnError(IGXEvents_OnErrorEventHandler_2 pDel);
+        void add_OnMediaStateChange(IGXEvents2_OnMediaStateChangeEventHandler pDel);
+        void remove_OnMediaStateChange(IGXEvents2_OnMediaStateChangeEventHandler pDel);
+        void add_OnClientConnected(IGXEvents2_OnClientConnectedEventHandler pDel);
+        void remove_OnClientConnected(IGXEvents2_OnClientConnectedEventHandler pDel);
+        void add_OnClientDisconnected(IGXEvents2_OnClientDisconnectedEventHandler pDel);
+        void remove_OnClientDisconnected(IGXEvents2_OnClientDisconnectedEventHandler pDel);
+        void add_OnAcceptClient(IGXEvents2_OnAcceptClientEventHandler pDel);
+        void remove_OnAcceptClient(IGXEvents2_OnAcceptClientEventHandler pDel);
+        void add_OnDirty(IGXEvents2_OnDirtyEventHandler pDel);
+        void remove_OnDirty(IGXEvents2_OnDirtyEventHandler pDel);
+    }
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void IGXSerialEvents_OnReceivedEventHandler([In, MarshalAs(UnmanagedType.IDispatch)] object sender, [In, Out, MarshalAs(UnmanagedType.Struct)] ref object Data, [In, MarshalAs(UnmanagedType.BStr)] string SenderInfo);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void IGXSerialEvents_OnErrorEventHandler([In, MarshalAs(UnmanagedType.IDispatch)] object sender, [In, MarshalAs(UnmanagedType.BStr)] string ErrorInfo);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void IGXSerialEvents_OnMediaStateChangeEventHandler([In, MarshalAs(UnmanagedType.IDispatch)] object sender, [In] GX_MEDIA_STATE_CHANGE State);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void IGXSerialEvents_OnDiagnosticEventsOccuredEventHandler([In, MarshalAs(UnmanagedType.IDispatch)] object sender, [In] GX_COM_DIAGNOSTIC Diagnostic);
+
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IGXEvents_OnReceivedEventHandler([In, MarshalAs(UnmanagedType.Struct)] ref object Data, [In] bool IsPacket, [In, MarshalAs(UnmanagedType.BStr)] string SenderInfo);
 
