@@ -300,8 +300,21 @@ namespace NorleNia
 
 		public void Dispose()
 		{
-			// This only suppresses finalization. It neither unadvises sinks nor releases the
-			// connection point, so subscriptions remain until each one is removed.
+			// Unadvises every listed helper by its cookie and releases the connection point, as
+			// removing the last handler does; both fields return to null.
+			lock(this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IGXSerialEvents_SinkHelper tmpSinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	} // end of class IGXSerialEvents_EventProvider
