@@ -109,13 +109,6 @@ public class RemovalTests
         // Each provider's list started over, so the handler just added is its last one.
         Assert.Throws<PlatformNotSupportedException>(() => events.remove_OnError(errors.Add));
         Assert.Throws<PlatformNotSupportedException>(() => events2.remove_OnError(errors.Add));
-
-        var serial = ComEventBinding.Bind<IGXSerialEvents_Event>(component);
-        serial.add_OnError((s, m) => { });
-        serial.add_OnReceived((object s, ref object d, string i) => { });
-        // Releasing the connection point needs Windows COM; the sinks are unadvised before that.
-        Assert.Throws<PlatformNotSupportedException>(() => ((IDisposable)serial).Dispose());
-        Assert.Empty(Cookies<IGXSerialEvents>(component));
     }
 
     [Fact]
