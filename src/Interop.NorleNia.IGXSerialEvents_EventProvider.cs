@@ -42,11 +42,11 @@ namespace NorleNia
 			IConnectionPoint tmp = null;
 			// The GUID is passed by reference to FindConnectionPoint to select which connection
 			// point the container returns.
-			Guid tmpGuid = new Guid(0x2c65f797, 0x4567, 0x46b9, 0x8e, 0x5b, 0x8e, 0xf5, 0x42, 0x53, 0xb4, 0x08);
+			Guid tmpGuid = typeof(IGXSerialEvents).GUID;
 			// If the container does not offer that connection point, this call throws and
 			// m_ConnectionPoint stays null, so the next add call runs Init again.
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			// The list is created together with the connection point, so both are null or both are
 			// set; the remove methods treat a null list as nothing subscribed.
 			m_aEventSinkHelpers = new ArrayList();

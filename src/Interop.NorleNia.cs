@@ -33,38 +33,17 @@ namespace NorleNia
         /// </summary>
         private System.Collections.ArrayList __aEventSinkHelpers;
         /// <summary>
-        /// Looks up the connection point for the event interface identified by the byte array and
+        /// Looks up the connection point for the event interface IGXEvents2 and
         /// starts a fresh, empty helper list. Callers run it only while holding the lock and only
         /// when __ConnectionPoint is null.
         /// </summary>
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
-            System.Guid info;
-            // The Guid byte-array constructor reads the first three fields little-endian, so these
-            // sixteen bytes must stay in exactly this order.
-            info = new System.Guid(new byte[]
-            {
-                153,
-                77,
-                32,
-                58,
-                2,
-                100,
-                49,
-                66,
-                162,
-                78,
-                88,
-                16,
-                124,
-                172,
-                111,
-                184
-            });
+            System.Guid iid = typeof(IGXEvents2).GUID;
             // A failed lookup surfaces as an exception, so the assignments below are skipped,
             // __ConnectionPoint stays null and the next add tries Init again.
-            __ConnectionPointContainer.FindConnectionPoint(ref info, out pConnectionPoint);
+            __ConnectionPointContainer.FindConnectionPoint(ref iid, out pConnectionPoint);
             __ConnectionPoint = pConnectionPoint;
             // Replacing the list discards nothing. Init only runs after the previous list was set
             // to null along with the connection point, or before any list existed.
@@ -633,33 +612,14 @@ namespace NorleNia
         /// </summary>
         private System.Collections.ArrayList __aEventSinkHelpers;
         /// <summary>
-        /// Differs from the other provider's Init only in the interface ID bytes, and so in which
-        /// connection point the container returns.
+        /// Differs from the other provider's Init only in the interface ID, IGXEvents's, and so in
+        /// which connection point the container returns.
         /// </summary>
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
-            System.Guid info;
-            info = new System.Guid(new byte[]
-            {
-                145,
-                254,
-                17,
-                94,
-                48,
-                196,
-                212,
-                17,
-                142,
-                251,
-                0,
-                160,
-                36,
-                171,
-                20,
-                152
-            });
-            __ConnectionPointContainer.FindConnectionPoint(ref info, out pConnectionPoint);
+            System.Guid iid = typeof(IGXEvents).GUID;
+            __ConnectionPointContainer.FindConnectionPoint(ref iid, out pConnectionPoint);
             __ConnectionPoint = pConnectionPoint;
             __aEventSinkHelpers = new System.Collections.ArrayList();
         }
