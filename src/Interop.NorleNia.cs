@@ -126,18 +126,18 @@ namespace NorleNia
                     // count is read once before the loop. The loop exits right after the single
                     // RemoveAt, so the stale count never indexes past the shortened list.
                     int count = this.__aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IGXEvents2_SinkHelper iGXEvents2_SinkHelper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[num];
+                            IGXEvents2_SinkHelper helper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[index];
                             // The null check skips helpers made for other events, whose OnReceived
                             // field is unset.
-                            if (iGXEvents2_SinkHelper.m_OnReceivedDelegate != null && iGXEvents2_SinkHelper.m_OnReceivedDelegate.Equals (pDel))
+                            if (helper.m_OnReceivedDelegate != null && helper.m_OnReceivedDelegate.Equals (pDel))
                             {
-                                this.__aEventSinkHelpers.RemoveAt (num);
-                                this.__ConnectionPoint.Unadvise (iGXEvents2_SinkHelper.m_dwCookie);
+                                this.__aEventSinkHelpers.RemoveAt (index);
+                                this.__ConnectionPoint.Unadvise (helper.m_dwCookie);
                                 // count is the size before RemoveAt, so count <= 1 means the
                                 // helper just removed was the last one; for example, count 1
                                 // leaves an empty list. The connection point is then released and
@@ -157,12 +157,12 @@ namespace NorleNia
                             }
                             else
                             {
-                                // num advances only on a miss. With three helpers and a match at
-                                // index 2, num goes 0, 1, 2 and the loop ends after that removal.
-                                num++;
+                                // index advances only on a miss. With three helpers and a match at
+                                // index 2, index goes 0, 1, 2 and the loop ends after that removal.
+                                index++;
                             }
                         }
-                        while (num < count);
+                        while (index < count);
                     }
                 }
             }
@@ -209,16 +209,16 @@ namespace NorleNia
                 if (this.__aEventSinkHelpers != null)
                 {
                     int count = this.__aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IGXEvents2_SinkHelper iGXEvents2_SinkHelper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[num];
-                            if (iGXEvents2_SinkHelper.m_OnErrorDelegate != null && iGXEvents2_SinkHelper.m_OnErrorDelegate.Equals (pDel))
+                            IGXEvents2_SinkHelper helper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[index];
+                            if (helper.m_OnErrorDelegate != null && helper.m_OnErrorDelegate.Equals (pDel))
                             {
-                                this.__aEventSinkHelpers.RemoveAt (num);
-                                this.__ConnectionPoint.Unadvise (iGXEvents2_SinkHelper.m_dwCookie);
+                                this.__aEventSinkHelpers.RemoveAt (index);
+                                this.__ConnectionPoint.Unadvise (helper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     // Reached only when this was the only helper of any event, not
@@ -232,10 +232,10 @@ namespace NorleNia
                             }
                             else
                             {
-                                num++;
+                                index++;
                             }
                         }
-                        while (num < count);
+                        while (index < count);
                     }
                 }
             }
@@ -282,16 +282,16 @@ namespace NorleNia
                 if (this.__aEventSinkHelpers != null)
                 {
                     int count = this.__aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IGXEvents2_SinkHelper iGXEvents2_SinkHelper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[num];
-                            if (iGXEvents2_SinkHelper.m_OnMediaStateChangeDelegate != null && iGXEvents2_SinkHelper.m_OnMediaStateChangeDelegate.Equals (pDel))
+                            IGXEvents2_SinkHelper helper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[index];
+                            if (helper.m_OnMediaStateChangeDelegate != null && helper.m_OnMediaStateChangeDelegate.Equals (pDel))
                             {
-                                this.__aEventSinkHelpers.RemoveAt (num);
-                                this.__ConnectionPoint.Unadvise (iGXEvents2_SinkHelper.m_dwCookie);
+                                this.__aEventSinkHelpers.RemoveAt (index);
+                                this.__ConnectionPoint.Unadvise (helper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject (this.__ConnectionPoint);
@@ -303,10 +303,10 @@ namespace NorleNia
                             }
                             else
                             {
-                                num++;
+                                index++;
                             }
                         }
-                        while (num < count);
+                        while (index < count);
                     }
                 }
             }
@@ -352,16 +352,16 @@ namespace NorleNia
                 if (this.__aEventSinkHelpers != null)
                 {
                     int count = this.__aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IGXEvents2_SinkHelper iGXEvents2_SinkHelper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[num];
-                            if (iGXEvents2_SinkHelper.m_OnClientConnectedDelegate != null && iGXEvents2_SinkHelper.m_OnClientConnectedDelegate.Equals (pDel))
+                            IGXEvents2_SinkHelper helper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[index];
+                            if (helper.m_OnClientConnectedDelegate != null && helper.m_OnClientConnectedDelegate.Equals (pDel))
                             {
-                                this.__aEventSinkHelpers.RemoveAt (num);
-                                this.__ConnectionPoint.Unadvise (iGXEvents2_SinkHelper.m_dwCookie);
+                                this.__aEventSinkHelpers.RemoveAt (index);
+                                this.__ConnectionPoint.Unadvise (helper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject (this.__ConnectionPoint);
@@ -373,10 +373,10 @@ namespace NorleNia
                             }
                             else
                             {
-                                num++;
+                                index++;
                             }
                         }
-                        while (num < count);
+                        while (index < count);
                     }
                 }
             }
@@ -422,16 +422,16 @@ namespace NorleNia
                 if (this.__aEventSinkHelpers != null)
                 {
                     int count = this.__aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IGXEvents2_SinkHelper iGXEvents2_SinkHelper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[num];
-                            if (iGXEvents2_SinkHelper.m_OnClientDisconnectedDelegate != null && iGXEvents2_SinkHelper.m_OnClientDisconnectedDelegate.Equals (pDel))
+                            IGXEvents2_SinkHelper helper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[index];
+                            if (helper.m_OnClientDisconnectedDelegate != null && helper.m_OnClientDisconnectedDelegate.Equals (pDel))
                             {
-                                this.__aEventSinkHelpers.RemoveAt (num);
-                                this.__ConnectionPoint.Unadvise (iGXEvents2_SinkHelper.m_dwCookie);
+                                this.__aEventSinkHelpers.RemoveAt (index);
+                                this.__ConnectionPoint.Unadvise (helper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject (this.__ConnectionPoint);
@@ -443,10 +443,10 @@ namespace NorleNia
                             }
                             else
                             {
-                                num++;
+                                index++;
                             }
                         }
-                        while (num < count);
+                        while (index < count);
                     }
                 }
             }
@@ -492,16 +492,16 @@ namespace NorleNia
                 if (this.__aEventSinkHelpers != null)
                 {
                     int count = this.__aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IGXEvents2_SinkHelper iGXEvents2_SinkHelper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[num];
-                            if (iGXEvents2_SinkHelper.m_OnAcceptClientDelegate != null && iGXEvents2_SinkHelper.m_OnAcceptClientDelegate.Equals (pDel))
+                            IGXEvents2_SinkHelper helper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[index];
+                            if (helper.m_OnAcceptClientDelegate != null && helper.m_OnAcceptClientDelegate.Equals (pDel))
                             {
-                                this.__aEventSinkHelpers.RemoveAt (num);
-                                this.__ConnectionPoint.Unadvise (iGXEvents2_SinkHelper.m_dwCookie);
+                                this.__aEventSinkHelpers.RemoveAt (index);
+                                this.__ConnectionPoint.Unadvise (helper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject (this.__ConnectionPoint);
@@ -513,10 +513,10 @@ namespace NorleNia
                             }
                             else
                             {
-                                num++;
+                                index++;
                             }
                         }
-                        while (num < count);
+                        while (index < count);
                     }
                 }
             }
@@ -562,16 +562,16 @@ namespace NorleNia
                 if (this.__aEventSinkHelpers != null)
                 {
                     int count = this.__aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IGXEvents2_SinkHelper iGXEvents2_SinkHelper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[num];
-                            if (iGXEvents2_SinkHelper.m_OnDirtyDelegate != null && iGXEvents2_SinkHelper.m_OnDirtyDelegate.Equals (pDel))
+                            IGXEvents2_SinkHelper helper = (IGXEvents2_SinkHelper)this.__aEventSinkHelpers[index];
+                            if (helper.m_OnDirtyDelegate != null && helper.m_OnDirtyDelegate.Equals (pDel))
                             {
-                                this.__aEventSinkHelpers.RemoveAt (num);
-                                this.__ConnectionPoint.Unadvise (iGXEvents2_SinkHelper.m_dwCookie);
+                                this.__aEventSinkHelpers.RemoveAt (index);
+                                this.__ConnectionPoint.Unadvise (helper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject (this.__ConnectionPoint);
@@ -583,10 +583,10 @@ namespace NorleNia
                             }
                             else
                             {
-                                num++;
+                                index++;
                             }
                         }
-                        while (num < count);
+                        while (index < count);
                     }
                 }
             }
@@ -684,16 +684,16 @@ namespace NorleNia
                 if (this.__aEventSinkHelpers != null)
                 {
                     int count = this.__aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IGXEvents_SinkHelper iGXEvents_SinkHelper = (IGXEvents_SinkHelper)this.__aEventSinkHelpers[num];
-                            if (iGXEvents_SinkHelper.m_OnReceivedDelegate != null && iGXEvents_SinkHelper.m_OnReceivedDelegate.Equals (pDel))
+                            IGXEvents_SinkHelper helper = (IGXEvents_SinkHelper)this.__aEventSinkHelpers[index];
+                            if (helper.m_OnReceivedDelegate != null && helper.m_OnReceivedDelegate.Equals (pDel))
                             {
-                                this.__aEventSinkHelpers.RemoveAt (num);
-                                this.__ConnectionPoint.Unadvise (iGXEvents_SinkHelper.m_dwCookie);
+                                this.__aEventSinkHelpers.RemoveAt (index);
+                                this.__ConnectionPoint.Unadvise (helper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject (this.__ConnectionPoint);
@@ -705,10 +705,10 @@ namespace NorleNia
                             }
                             else
                             {
-                                num++;
+                                index++;
                             }
                         }
-                        while (num < count);
+                        while (index < count);
                     }
                 }
             }
@@ -754,16 +754,16 @@ namespace NorleNia
                 if (this.__aEventSinkHelpers != null)
                 {
                     int count = this.__aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IGXEvents_SinkHelper iGXEvents_SinkHelper = (IGXEvents_SinkHelper)this.__aEventSinkHelpers[num];
-                            if (iGXEvents_SinkHelper.m_OnErrorDelegate != null && iGXEvents_SinkHelper.m_OnErrorDelegate.Equals (pDel))
+                            IGXEvents_SinkHelper helper = (IGXEvents_SinkHelper)this.__aEventSinkHelpers[index];
+                            if (helper.m_OnErrorDelegate != null && helper.m_OnErrorDelegate.Equals (pDel))
                             {
-                                this.__aEventSinkHelpers.RemoveAt (num);
-                                this.__ConnectionPoint.Unadvise (iGXEvents_SinkHelper.m_dwCookie);
+                                this.__aEventSinkHelpers.RemoveAt (index);
+                                this.__ConnectionPoint.Unadvise (helper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     // Runs with the lock held, so no add can see a released
@@ -777,10 +777,10 @@ namespace NorleNia
                             }
                             else
                             {
-                                num++;
+                                index++;
                             }
                         }
-                        while (num < count);
+                        while (index < count);
                     }
                 }
             }
