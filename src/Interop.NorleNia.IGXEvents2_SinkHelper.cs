@@ -69,19 +69,19 @@ namespace NorleNia
             }
         }
 
-        public void OnMediaStateChange(GX_MEDIA_STATE_CHANGE state, ref bool value)
+        public void OnMediaStateChange(GX_MEDIA_STATE_CHANGE state, ref bool succeeded)
         {
             if (this.m_OnMediaStateChangeDelegate != null)
             {
-                this.m_OnMediaStateChangeDelegate(state, ref value);
+                this.m_OnMediaStateChangeDelegate(state, ref succeeded);
             }
         }
 
-        public void OnReceived(ref object data, bool flag, string info)
+        public void OnReceived(ref object data, bool isPacket, string info)
         {
             if (this.m_OnReceivedDelegate != null)
             {
-                this.m_OnReceivedDelegate(ref data, flag, info);
+                this.m_OnReceivedDelegate(ref data, isPacket, info);
             }
         }
     }

@@ -26,11 +26,11 @@ namespace NorleNia
             }
         }
 
-        public void OnReceived(ref object data, bool flag, string info)
+        public void OnReceived(ref object data, bool isPacket, string info)
         {
             if (this.m_OnReceivedDelegate != null)
             {
-                this.m_OnReceivedDelegate(ref data, flag, info);
+                this.m_OnReceivedDelegate(ref data, isPacket, info);
             }
         }
     }
